@@ -317,9 +317,15 @@ namespace torneTec.PlatformObjects {
     /// </returns>
     public string DevicePropertyNameToInterfacePropertyName(string DevicePropertyName) {
       string InterfacePropertyName = "";
-      // Only these two device properties have a grid counterpart; the names must match the public
+      // Only these four device properties refresh the grid; the names must match the public
       // property names exactly, or the grid update addresses a property that does not exist.
       switch (DevicePropertyName) {
+        case DEV_PROP_HARDWARE_STATE:
+          InterfacePropertyName = "RapidProStateForPropertyGrid";
+          break;
+        case DEV_PROP_ROUTING_VALID:
+          InterfacePropertyName = "RoutingStateForPropertyGrid";
+          break;
         case DEV_PROP_EPK_HARDWARE:
           InterfacePropertyName = "EPK_RapidPro";
           break;
