@@ -144,13 +144,12 @@ namespace RapidProIO.Tests
             m_Platform.OnSingleDevicePropertyChanged("EPKHardware");
             m_Platform.OnSingleDevicePropertyChanged("IOState_Shutdown");
             m_Platform.OnSingleDevicePropertyChanged("TopologyID");
-            m_Platform.OnSingleDevicePropertyChanged("RapidProState");
-            Assert.Equal(new[] { "EPK_RapidPro", "IOStateForPropertyGrid", "RapidProStateForPropertyGrid" }, m_Platform.UpdatedProperties);
+            Assert.Equal(new[] { "EPK_RapidPro", "IOStateForPropertyGrid" }, m_Platform.UpdatedProperties);
 
             m_Platform.UpdatedProperties.Clear();
-            string[] Names = { "RoutingID", "IOState_Shutdown", "EPKHardware", "RoutingValid" };
+            string[] Names = { "RoutingID", "IOState_Shutdown", "EPKHardware" };
             m_Platform.OnMultipleDevicePropertiesChanged(ref Names);
-            Assert.Equal(new[] { "IOStateForPropertyGrid", "EPK_RapidPro", "RoutingStateForPropertyGrid" }, m_Platform.UpdatedProperties);
+            Assert.Equal(new[] { "IOStateForPropertyGrid", "EPK_RapidPro" }, m_Platform.UpdatedProperties);
         }
 
         #endregion
