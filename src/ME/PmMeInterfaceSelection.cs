@@ -1,5 +1,6 @@
 using System;
 using System.Net.NetworkInformation;
+using System.Runtime.InteropServices;
 using torneTec.PlatformManagement.Automation;
 using torneTec.PlatformObjects;
 namespace torneTec.PlatformObjects.ME
@@ -8,9 +9,9 @@ namespace torneTec.PlatformObjects.ME
     /// The selection of the measurement interface (hardware setting) of a platform: the interfaces
     /// that this computer offers, and the selected one.
     /// </summary>
-    [global::System.Runtime.InteropServices.ComDefaultInterfaceAttribute(typeof(IPmMeInterfaceSelection))]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.AutoDispatch)]
-    [global::System.Runtime.InteropServices.ComVisibleAttribute(true)]
+    [ComDefaultInterface(typeof(IPmMeInterfaceSelection))]
+    [ClassInterface(ClassInterfaceType.AutoDispatch)]
+    [ComVisible(true)]
     public class PmMeInterfaceSelection : IPmMeInterfaceSelection
     {
         string[] m_AvailableInterfaces = new string[0];

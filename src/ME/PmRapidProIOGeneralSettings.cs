@@ -38,7 +38,7 @@ namespace torneTec.PlatformObjects.ME
             }
         }
 
-        #region IPmRapidProExt Members
+        #region IPmRapidProIOGeneralSettings Members
 
         bool IPmRapidProIOGeneralSettings.DisplayStatusInformation
         {
