@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.InteropServices;
 using torneTec.Common.Automation;
 using torneTec.PlatformManagement.Automation;
 using torneTec.PlatformObjects;
@@ -9,9 +10,9 @@ namespace torneTec.PlatformObjects.ME
     /// COM clients bind to IPmRapidProIOGeneralSettings, whose explicit members add thread
     /// marshalling and the configuration check.
     /// </summary>
-    [global::System.Runtime.InteropServices.ComDefaultInterfaceAttribute(typeof(IPmRapidProIOGeneralSettings))]
-    [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.AutoDispatch)]
-    [global::System.Runtime.InteropServices.ComVisibleAttribute(true)]
+    [ComDefaultInterface(typeof(IPmRapidProIOGeneralSettings))]
+    [ClassInterface(ClassInterfaceType.AutoDispatch)]
+    [ComVisible(true)]
     public class PmRapidProIOGeneralSettings : GeneralSettingsBase, IPmRapidProIOGeneralSettings
     {
         DeviceExtensionBase m_Platform;
@@ -48,7 +49,7 @@ namespace torneTec.PlatformObjects.ME
                 // STA invoker, and the same explicit member then runs again on that thread.
                 if (m_STAInvoker.InvokeRequired)
                 {
-                    return m_STAInvoker.Call<bool>((STAInvoker.STACallWrapper<bool>)delegate()
+                    return m_STAInvoker.Call<bool>(delegate()
                     { return ((IPmRapidProIOGeneralSettings)this).DisplayStatusInformation; });
                 }
                 // The automation flag is held while the base property is read, so the access
@@ -64,7 +65,7 @@ namespace torneTec.PlatformObjects.ME
                 {
                     // The value is passed as a delegate argument, and the early return keeps the
                     // calling thread from applying the value a second time.
-                    m_STAInvoker.Call<bool>((STAInvoker.STACallWrapperVoid<bool>)delegate(bool _value)
+                    m_STAInvoker.Call<bool>(delegate(bool _value)
                     { ((IPmRapidProIOGeneralSettings)this).DisplayStatusInformation = _value; }, value);
                     return;
                 }
