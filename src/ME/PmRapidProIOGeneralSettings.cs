@@ -82,10 +82,10 @@ namespace torneTec.PlatformObjects.ME
                         // through.
                         if (allowed.Length == 2 && allowed[0] is bool && ((bool)allowed[0]) == false)
                         {
-                            string m = allowed[1] as string;
-                            if (m != null)
+                            string message = allowed[1] as string;
+                            if (message != null)
                             {
-                                throw new InvalidOperationException(m);
+                                throw new InvalidOperationException(message);
                             }
                         }
                     }
